@@ -1,0 +1,9 @@
+namespace FenneVik.Shared.DTOs.Inventory;
+
+/// <summary>
+/// Response for crafting recipe list endpoint.
+/// </summary>
+public record CraftingRecipeListResponse(
+    List<CraftingRecipeDto> Recipes,
+    int TotalCount
+);

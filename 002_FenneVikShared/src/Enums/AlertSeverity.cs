@@ -1,0 +1,7 @@
+using System.Text.Json.Serialization;
+
+namespace FenneVik.Shared.Enums;
+
+/// <summary>Alert severity levels (RFC-038: AlertSystemService).</summary>
+[JsonConverter(typeof(JsonStringEnumConverter))]
+public enum AlertSeverity { Info, Warning, Critical }

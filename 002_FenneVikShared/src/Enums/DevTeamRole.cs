@@ -1,0 +1,14 @@
+namespace FenneVik.Shared.Enums;
+
+/// <summary>
+/// Values are positional integers, so reordering roles changes any persisted number.
+/// </summary>
+public enum DevTeamRole
+{
+    Developer,
+    Designer,
+    QA,
+    DevOps,
+    TechLead,
+    ProjectManager
+}

@@ -1,0 +1,14 @@
+namespace FenneVik.Shared.Enums;
+
+/// <summary>
+/// Average is zero, so an unset mode averages the properties.
+/// </summary>
+public enum PropertyTransferMode
+{
+    Average,
+    Sum,
+    Max,
+    Min,
+    WeightedAverage,
+    Multiply,
+}
