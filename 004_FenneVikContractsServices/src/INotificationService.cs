@@ -1,13 +1,5 @@
 namespace FenneVik.Contracts.Services;
 
-public enum ToastType
-{
-    Success,
-    Error,
-    Info,
-    Warning
-}
-
 /// <summary>
 /// DurationMs is in milliseconds and defaults to 5000, matching the ShowToast default.
 /// </summary>

@@ -53,8 +53,6 @@ public class ToastService
     }
 }
 
-public record Toast(string Id, string Message, ToastLevel Type, DateTimeOffset CreatedAt);
-
 public enum ToastLevel
 {
     Info,

@@ -106,7 +106,7 @@ public class Landing : ComponentBase, IAsyncDisposable
                         builder.CloseElement();
                         break;
 
-                    case CmsSectionType.Media:
+                    case CmsSectionType.MediaGallery:
                         builder.OpenElement(36, "div");
                         builder.AddAttribute(37, "class", "landing-section landing-animate");
                         builder.OpenElement(38, "div");
@@ -236,18 +236,18 @@ public class Landing : ComponentBase, IAsyncDisposable
             // The Content here is fixed markup, and it still passes through RichContent when
             // rendered.
             _page = new FenneVik.Shared.DTOs.Cms.CmsPageDto(
-                Slug: "landing",
+                PageId: "landing",
                 Sections: new()
                 {
                     new FenneVik.Shared.DTOs.Cms.CmsPageSectionDto(
-                        Id: "fallback-hero",
-                        PageSlug: "landing",
+                        SectionId: "fallback-hero",
+                        PageId: "landing",
                         SectionType: CmsSectionType.Hero,
                         Title: "Welcome to Solvilor",
                         Content: "<p>An immersive MMO shooter experience. Build, trade, craft, and conquer in a persistent universe.</p>",
                         Subtitle: "The Next Generation MMO Shooter",
-                        VideoUrl: null,
                         ImageUrl: null,
+                        VideoUrl: null,
                         BackgroundImageUrl: null,
                         CssClass: "hero-gradient",
                         0,

@@ -1,0 +1,3 @@
+namespace FenneVik.Shared.DTOs.Inventory;
+
+public record InventoryListResponse(List<UserInventoryItemDto> Items);

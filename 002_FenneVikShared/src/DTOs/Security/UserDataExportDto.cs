@@ -1,0 +1,3 @@
+namespace FenneVik.Shared.DTOs.Security;
+
+public record UserDataExportDto;
