@@ -33,7 +33,7 @@ namespace FenneVik.Launcher
             // HttpClient factory for API calls (detached services)
             var endpoints = new global::FenneVik.Shared.Configuration.ServiceEndpoints
             {
-                Gateway = "https://portal.example"
+                Gateway = Environment.GetEnvironmentVariable("FENNEVIK_GATEWAY") ?? "https://portal.example"
             };
             builder.Services.AddSingleton(global::Microsoft.Extensions.Options.Options.Create(endpoints));
 
@@ -65,6 +65,7 @@ namespace FenneVik.Launcher
             builder.Services.AddSingleton<global::FenneVik.Launcher.Services.QrCodeService>();
 
             builder.Services.AddScoped<global::FenneVik.Contracts.Services.ISocialService, global::FenneVik.Launcher.Services.SocialServiceClient>();
+            builder.Services.AddScoped<global::FenneVik.Contracts.Services.ICmsService, global::FenneVik.Launcher.Services.CmsServiceClient>();
 
             return builder.Build();
         }
@@ -97,13 +98,4 @@ namespace FenneVik.Launcher
     }
 }
 
-namespace FenneVik.Launcher
-{
-    public class _Imports
-    {
-        protected void Execute()
-        {
-        }
-    }
-}
 #pragma warning restore 1591

@@ -108,11 +108,11 @@ public class GameCatalogService : IGameCatalogService
                     return new PatchManifest(
                         GameId: gameId,
                         LatestVersion: b.LatestVersion,
-                        DownloadSizeBytes: b.BuildSizeBytes,
-                        DownloadUrl: $"https://patches.studio-games.example/{gameId}/{b.LatestVersion}.patch",
+                        PatchSizeBytes: b.BuildSizeBytes,
+                        PatchUrl: $"https://patches.studio-games.example/{gameId}/{b.LatestVersion}.patch",
                         Checksum: b.Checksum ?? string.Empty,
                         PatchNotes: b.PatchNotes ?? [],
-                        GeneratedAtUtc: b.UpdatedAt);
+                        ReleasedAt: b.UpdatedAt);
                 }
             }
         }
@@ -193,8 +193,8 @@ public class GameCatalogService : IGameCatalogService
                 // instead of caching an empty catalog.
                 if (catData?.Data?.Games is { Count: > 0 })
                 {
-                    // The full description falls back to the short one. DevPhase and DevProgress
-                    // are left at their defaults on this path.
+                    // The full description falls back to the short one. DevelopmentPhase and
+                    // DevelopmentProgress are left at their defaults on this path.
                     var games = catData.Data.Games.Select(g => new GameTitle(
                         GameId: g.GameId,
                         Name: g.Name,
@@ -295,8 +295,8 @@ public class GameCatalogService : IGameCatalogService
                     PlatformLinks: fallback?.PlatformLinks ?? [],
                     ReleaseInfo: fallback?.ReleaseInfo ?? new GameReleaseInfo("0.1.0", null, true, false),
                     SystemRequirements: fallback?.SystemRequirements,
-                    DevPhase: devPhase,
-                    DevProgress: devProgress);
+                    DevelopmentPhase: devPhase,
+                    DevelopmentProgress: devProgress);
 
                 // Pages with duplicate slugs each add an entry, so the catalog can hold repeated
                 // ids.
@@ -500,14 +500,14 @@ public class GameCatalogService : IGameCatalogService
                 new GamePlatformLink(GamePlatform.Steam, "https://store.steampowered.com/app/projectcaldenex", null, false),
                 new GamePlatformLink(GamePlatform.Web, "https://studio-games.example/store/project-caldenex", null, false),
             ],
-            ReleaseInfo: new GameReleaseInfo("0.2.0-alpha", new DateTimeOffset(2026, 1, 15, 0, 0, 0, TimeSpan.Zero), IsPreRelease: true),
+            ReleaseInfo: new GameReleaseInfo("0.2.0-alpha", new DateTimeOffset(2026, 1, 15, 0, 0, 0, TimeSpan.Zero), IsEarlyAccess: true),
             SystemRequirements: new GameSystemRequirements(
-                MinimumOS: "Windows 10 64-bit", MinimumCpu: "Intel Core i5-8400 / AMD Ryzen 5 2600",
-                MinimumRam: "16 GB", MinimumGpu: "NVIDIA GTX 1060 6GB / AMD RX 580",
-                MinimumStorage: "50 GB SSD",
-                RecommendedOS: "Windows 11 64-bit", RecommendedCpu: "Intel Core i7-12700K / AMD Ryzen 7 5800X",
-                RecommendedRam: "32 GB", RecommendedGpu: "NVIDIA RTX 3070 / AMD RX 6800 XT",
-                RecommendedStorage: "50 GB NVMe SSD")),
+                MinOs: "Windows 10 64-bit", MinCpu: "Intel Core i5-8400 / AMD Ryzen 5 2600",
+                MinRam: "16 GB", MinGpu: "NVIDIA GTX 1060 6GB / AMD RX 580",
+                MinStorage: "50 GB SSD",
+                RecOs: "Windows 11 64-bit", RecCpu: "Intel Core i7-12700K / AMD Ryzen 7 5800X",
+                RecRam: "32 GB", RecGpu: "NVIDIA RTX 3070 / AMD RX 6800 XT",
+                RecStorage: "50 GB NVMe SSD")),
 
         new GameTitle(
             GameId: "project-caldenex-online",
@@ -526,14 +526,14 @@ public class GameCatalogService : IGameCatalogService
                 new GamePlatformLink(GamePlatform.Steam, "https://store.steampowered.com/app/caldenexonline", null, false),
                 new GamePlatformLink(GamePlatform.Web, "https://studio-games.example/store/caldenex-online", null, false),
             ],
-            ReleaseInfo: new GameReleaseInfo("0.1.0-alpha", new DateTimeOffset(2026, 3, 1, 0, 0, 0, TimeSpan.Zero), IsPreRelease: true),
+            ReleaseInfo: new GameReleaseInfo("0.1.0-alpha", new DateTimeOffset(2026, 3, 1, 0, 0, 0, TimeSpan.Zero), IsEarlyAccess: true),
             SystemRequirements: new GameSystemRequirements(
-                MinimumOS: "Windows 10 64-bit", MinimumCpu: "Intel Core i5-10400 / AMD Ryzen 5 3600",
-                MinimumRam: "16 GB", MinimumGpu: "NVIDIA GTX 1070 8GB / AMD RX 5600 XT",
-                MinimumStorage: "60 GB SSD",
-                RecommendedOS: "Windows 11 64-bit", RecommendedCpu: "Intel Core i7-13700K / AMD Ryzen 7 7800X3D",
-                RecommendedRam: "32 GB", RecommendedGpu: "NVIDIA RTX 4070 / AMD RX 7800 XT",
-                RecommendedStorage: "60 GB NVMe SSD")),
+                MinOs: "Windows 10 64-bit", MinCpu: "Intel Core i5-10400 / AMD Ryzen 5 3600",
+                MinRam: "16 GB", MinGpu: "NVIDIA GTX 1070 8GB / AMD RX 5600 XT",
+                MinStorage: "60 GB SSD",
+                RecOs: "Windows 11 64-bit", RecCpu: "Intel Core i7-13700K / AMD Ryzen 7 7800X3D",
+                RecRam: "32 GB", RecGpu: "NVIDIA RTX 4070 / AMD RX 7800 XT",
+                RecStorage: "60 GB NVMe SSD")),
 
         // ------------------------------------------------------------------
         // Indie mobile games (end AAA section)
@@ -546,12 +546,13 @@ public class GameCatalogService : IGameCatalogService
             FullDescription: "StruggleRun is a fast-paced infinite runner featuring the beloved Struggle Zoo mascots. Choose your favorite character and sprint through vibrant, ever-changing environments inspired by the Solvilor. Dodge obstacles, collect coins and power-ups, unlock new characters, and compete for the highest score on global leaderboards.\n\nFeatures:\n- 14 playable Struggle Zoo characters to unlock\n- Colorful themed worlds that get progressively harder\n- Daily challenges and weekly tournaments\n- Power-ups: shields, magnets, speed boosts, double coins\n- Global leaderboards and friend challenges\n- Offline play supported",
             Developer: "Solvilor Studios",
             Publisher: "Solvilor Studios",
+            HeaderImageUrl: null, LogoImageUrl: null, TrailerUrl: null,
             Genres: ["Runner", "Casual", "Arcade"],
             Tags: ["Singleplayer", "Mobile", "Endless Runner", "Family Friendly"],
             PlatformLinks:
             [
-                new GamePlatformLink(GamePlatform.GooglePlay, "https://play.google.com/store/apps/details?id=com.solvilor.strugglerun", "Free", true),
-                new GamePlatformLink(GamePlatform.AppStore, "https://apps.apple.com/app/strugglerun/id0000000001", "Free", true),
+                new GamePlatformLink(GamePlatform.Android, "https://play.google.com/store/apps/details?id=com.solvilor.strugglerun", "Free", true),
+                new GamePlatformLink(GamePlatform.iOS, "https://apps.apple.com/app/strugglerun/id0000000001", "Free", true),
             ],
             ReleaseInfo: new GameReleaseInfo("1.0.0", new DateTimeOffset(2026, 2, 14, 0, 0, 0, TimeSpan.Zero))),
 
@@ -562,12 +563,13 @@ public class GameCatalogService : IGameCatalogService
             FullDescription: "Struggle to Match is a charming match-3 puzzle game starring the Struggle Zoo characters. Each chapter follows a different character's journey as they work through their personal struggles with your help. Match gems to clear boards, trigger combos, and unlock heartwarming story moments that promote mental health awareness.\n\nFeatures:\n- 500+ handcrafted puzzle levels across 14 character chapters\n- Story-driven gameplay with the Struggle Zoo cast\n- Special power gems and character abilities\n- Daily puzzle challenges with rewards\n- Mental health tips and positive affirmations between levels\n- No energy system -- play as much as you want",
             Developer: "Solvilor Studios",
             Publisher: "Solvilor Studios",
+            HeaderImageUrl: null, LogoImageUrl: null, TrailerUrl: null,
             Genres: ["Puzzle", "Match-3", "Casual"],
             Tags: ["Singleplayer", "Mobile", "Story-Rich", "Mental Health", "Family Friendly"],
             PlatformLinks:
             [
-                new GamePlatformLink(GamePlatform.GooglePlay, "https://play.google.com/store/apps/details?id=com.solvilor.struggletomatch", "Free", true),
-                new GamePlatformLink(GamePlatform.AppStore, "https://apps.apple.com/app/struggle-to-match/id0000000002", "Free", true),
+                new GamePlatformLink(GamePlatform.Android, "https://play.google.com/store/apps/details?id=com.solvilor.struggletomatch", "Free", true),
+                new GamePlatformLink(GamePlatform.iOS, "https://apps.apple.com/app/struggle-to-match/id0000000002", "Free", true),
             ],
             ReleaseInfo: new GameReleaseInfo("1.2.0", new DateTimeOffset(2025, 11, 1, 0, 0, 0, TimeSpan.Zero))),
 
@@ -578,23 +580,24 @@ public class GameCatalogService : IGameCatalogService
             FullDescription: "Plushie Warfare is a fast, fun third-person shooter set in a world where the Struggle Zoo characters have come to life as plushies -- and they're ready to rumble! Pick your plushie, grab your foam blaster, and dive into colorful arenas for frantic multiplayer battles. Light-hearted, family-friendly combat with a surprising amount of tactical depth.\n\nFeatures:\n- 14 unique plushie characters with distinct abilities\n- Multiple game modes: Team Deathmatch, Capture the Fluff, King of the Pillow Fort\n- 10+ vibrant arena maps\n- Customizable loadouts with foam weapons and gadgets\n- Cross-platform multiplayer\n- Seasonal battle passes with cosmetic rewards\n- Family-friendly -- no realistic violence",
             Developer: "Solvilor Studios",
             Publisher: "Solvilor Studios",
+            HeaderImageUrl: null, LogoImageUrl: null, TrailerUrl: null,
             Genres: ["Shooter", "Third-Person", "Action"],
             Tags: ["Multiplayer", "PvP", "Family Friendly", "Cross-Platform", "Arena"],
             PlatformLinks:
             [
                 new GamePlatformLink(GamePlatform.Steam, "https://store.steampowered.com/app/plushiewarfare", null, false),
                 new GamePlatformLink(GamePlatform.Web, "https://studio-games.example/store/plushie-warfare", null, false),
-                new GamePlatformLink(GamePlatform.GooglePlay, "https://play.google.com/store/apps/details?id=com.solvilor.plushiewarfare", "Free", true),
-                new GamePlatformLink(GamePlatform.AppStore, "https://apps.apple.com/app/plushie-warfare/id0000000003", "Free", true),
+                new GamePlatformLink(GamePlatform.Android, "https://play.google.com/store/apps/details?id=com.solvilor.plushiewarfare", "Free", true),
+                new GamePlatformLink(GamePlatform.iOS, "https://apps.apple.com/app/plushie-warfare/id0000000003", "Free", true),
             ],
-            ReleaseInfo: new GameReleaseInfo("0.8.0-beta", new DateTimeOffset(2026, 2, 28, 0, 0, 0, TimeSpan.Zero), IsPreRelease: true),
+            ReleaseInfo: new GameReleaseInfo("0.8.0-beta", new DateTimeOffset(2026, 2, 28, 0, 0, 0, TimeSpan.Zero), IsEarlyAccess: true),
             SystemRequirements: new GameSystemRequirements(
-                MinimumOS: "Windows 10 64-bit", MinimumCpu: "Intel Core i3-8100 / AMD Ryzen 3 2200G",
-                MinimumRam: "8 GB", MinimumGpu: "NVIDIA GTX 1050 Ti / AMD RX 560",
-                MinimumStorage: "15 GB",
-                RecommendedOS: "Windows 11 64-bit", RecommendedCpu: "Intel Core i5-10400 / AMD Ryzen 5 3600",
-                RecommendedRam: "16 GB", RecommendedGpu: "NVIDIA GTX 1660 / AMD RX 5600 XT",
-                RecommendedStorage: "15 GB SSD")),
+                MinOs: "Windows 10 64-bit", MinCpu: "Intel Core i3-8100 / AMD Ryzen 3 2200G",
+                MinRam: "8 GB", MinGpu: "NVIDIA GTX 1050 Ti / AMD RX 560",
+                MinStorage: "15 GB",
+                RecOs: "Windows 11 64-bit", RecCpu: "Intel Core i5-10400 / AMD Ryzen 5 3600",
+                RecRam: "16 GB", RecGpu: "NVIDIA GTX 1660 / AMD RX 5600 XT",
+                RecStorage: "15 GB SSD")),
     ];
 
     // ----------------------------------------------------------------

@@ -96,7 +96,8 @@ public class LauncherUpdateService
 
             // Download latest launcher zip from public URL (avoids API auth requirement)
             _logger.LogInformation("Downloading launcher update v{Version}...", AvailableUpdate.LatestVersion);
-            var downloadUrl = "https://launcher-downloads.example/downloads/Solvilor-Launcher-Windows-x64.zip";
+            var downloadUrl = Environment.GetEnvironmentVariable("FENNEVIK_LAUNCHER_DOWNLOAD_URL")
+                ?? "https://launcher-downloads.example/downloads/Solvilor-Launcher-Windows-x64.zip";
 
             // Direct download — don't use GatewayClient since this is a public URL
             using var directClient = new HttpClient { Timeout = TimeSpan.FromMinutes(10) };

@@ -89,7 +89,7 @@ public class PatchService : IPatchService
         var install = await GetInstallInfoAsync(gameId);
         if (install is null)
         {
-            return new PatchProgress(gameId, PatchStatus.None, null, 0, 0, 0,
+            return new PatchProgress(gameId, PatchStatus.UpToDate, null, 0, 0, 0,
                 "Game is not installed");
         }
 
@@ -97,7 +97,7 @@ public class PatchService : IPatchService
         if (manifest is null)
         {
             // Sin parche publicado → juego ya está actualizado
-            return new PatchProgress(gameId, PatchStatus.None, null, 0, 0, 0);
+            return new PatchProgress(gameId, PatchStatus.UpToDate, null, 0, 0, 0);
         }
 
         if (IsNewerVersion(manifest.LatestVersion, install.InstalledVersion))
@@ -112,7 +112,7 @@ public class PatchService : IPatchService
         }
 
         // Up to date: reports the installed version at 100% with zero sizes.
-        return new PatchProgress(gameId, PatchStatus.None, install.InstalledVersion, 100, 0, 0);
+        return new PatchProgress(gameId, PatchStatus.UpToDate, install.InstalledVersion, 100, 0, 0);
     }
 
     // ── Descarga ──
@@ -137,7 +137,7 @@ public class PatchService : IPatchService
         var game = await _catalog.GetGameByIdAsync(gameId);
         if (game is null)
         {
-            return new PatchProgress(gameId, PatchStatus.Error, null, 0, 0, 0,
+            return new PatchProgress(gameId, PatchStatus.Failed, null, 0, 0, 0,
                 "Game not found in catalog");
         }
 
@@ -222,9 +222,9 @@ public class PatchService : IPatchService
             // Limpiar archivo parcial
             _ = CleanupPartFileAsync(gameId);
 
-            // Cancellation is reported with the Error status and a message; no separate cancelled
+            // Cancellation is reported with the Failed status and a message; no separate cancelled
             // status is used.
-            var progress = new PatchProgress(gameId, PatchStatus.Error, null, 0, 0, 0, "Download cancelled");
+            var progress = new PatchProgress(gameId, PatchStatus.Failed, null, 0, 0, 0, "Download cancelled");
             OnProgressChanged?.Invoke(progress);
         }
 
@@ -394,7 +394,7 @@ public class PatchService : IPatchService
 
             await SaveInstallInfoAsync(installed);
 
-            var finalProgress = new PatchProgress(gameId, PatchStatus.None, targetVersion, 100,
+            var finalProgress = new PatchProgress(gameId, PatchStatus.UpToDate, targetVersion, 100,
                 expectedSize, expectedSize);
             OnProgressChanged?.Invoke(finalProgress);
         }
@@ -417,7 +417,7 @@ public class PatchService : IPatchService
         }
         catch (Exception ex)
         {
-            var errorProgress = new PatchProgress(gameId, PatchStatus.Error, targetVersion, 0, 0, 0, ex.Message);
+            var errorProgress = new PatchProgress(gameId, PatchStatus.Failed, targetVersion, 0, 0, 0, ex.Message);
             OnProgressChanged?.Invoke(errorProgress);
         }
         finally
@@ -490,7 +490,7 @@ public class PatchService : IPatchService
 
             await SaveInstallInfoAsync(installed);
 
-            progress = new PatchProgress(gameId, PatchStatus.None, targetVersion, 100,
+            progress = new PatchProgress(gameId, PatchStatus.UpToDate, targetVersion, 100,
                 totalBytes, totalBytes);
             OnProgressChanged?.Invoke(progress);
         }
@@ -500,7 +500,7 @@ public class PatchService : IPatchService
         }
         catch (Exception ex)
         {
-            var progress = new PatchProgress(gameId, PatchStatus.Error, targetVersion, 0, 0, totalBytes,
+            var progress = new PatchProgress(gameId, PatchStatus.Failed, targetVersion, 0, 0, totalBytes,
                 ex.Message);
             OnProgressChanged?.Invoke(progress);
         }

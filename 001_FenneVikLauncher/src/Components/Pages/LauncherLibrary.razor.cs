@@ -76,10 +76,10 @@ public partial class LauncherLibrary : ComponentBase
     {
         Shared.Enums.GamePlatform.Windows => "bi-windows",
         Shared.Enums.GamePlatform.Android => "bi-android2",
-        Shared.Enums.GamePlatform.Ios => "bi-apple",
+        Shared.Enums.GamePlatform.iOS => "bi-apple",
         Shared.Enums.GamePlatform.Steam => "bi-steam",
-        Shared.Enums.GamePlatform.WebBrowser => "bi-globe",
-        Shared.Enums.GamePlatform.Epic => "bi-joystick",
+        Shared.Enums.GamePlatform.Web => "bi-globe",
+        Shared.Enums.GamePlatform.EpicGames => "bi-joystick",
         _ => "bi-question-circle"
     };
 

@@ -11,14 +11,14 @@ public record GameTitle(
     string FullDescription,
     string Developer,
     string Publisher,
-    string HeaderImageUrl,
-    string LogoImageUrl,
-    string TrailerUrl,
+    string? HeaderImageUrl,
+    string? LogoImageUrl,
+    string? TrailerUrl,
     List<string> Genres,
     List<string> Tags,
     List<GamePlatformLink> PlatformLinks,
     GameReleaseInfo ReleaseInfo,
-    GameSystemRequirements SystemRequirements,
+    GameSystemRequirements? SystemRequirements = null,
     // Development status fields (optional)
     string? DevelopmentPhase = null,
     int? DevelopmentProgress = null,
@@ -32,11 +32,11 @@ public record GameTitle(
 public record GamePlatformLink(
     FenneVik.Shared.Enums.GamePlatform Platform,
     string StoreUrl,
-    string Price,
+    string? Price,
     bool IsFree);
 
 public record GameReleaseInfo(
     string Version,
     DateTimeOffset? ReleaseDate,
-    bool IsEarlyAccess,
-    bool IsComingSoon);
+    bool IsEarlyAccess = false,
+    bool IsComingSoon = false);

@@ -3,7 +3,7 @@ using FenneVik.Shared.Enums;
 namespace FenneVik.Shared.DTOs.Launcher;
 
 /// <summary>
-/// ErrorMessage has no default, so every caller must pass it, even as null.
+/// ErrorMessage is null unless the status reports a failure or a pause.
 /// </summary>
 public record PatchProgress(
     string GameId,
@@ -12,5 +12,5 @@ public record PatchProgress(
     double ProgressPercent,
     long BytesDownloaded,
     long TotalBytes,
-    string? ErrorMessage,
+    string? ErrorMessage = null,
     double? DownloadSpeedBytesPerSec = null);
