@@ -14,6 +14,8 @@ var dataDir = Environment.GetEnvironmentVariable("FENNEVIK_DATA_DIR") is { Lengt
     ? dir
     : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".local", "share", "FenneVik");
 EssentialsSetup.Install(dataDir);
+// Off Windows the launcher's default install path is relative, so games land in the data folder.
+Directory.SetCurrentDirectory(dataDir);
 
 var mauiApp = FenneVik.Launcher.MauiProgram.CreateMauiApp();
 var app = (Application)mauiApp.Services.GetRequiredService<IApplication>();

@@ -73,9 +73,10 @@ internal sealed class LoopbackWebViewManager : WebViewManager
             return;
         }
 
-        // Deep links (a path with no file extension, e.g. /login) answer with the host page.
+        // Deep links (a path with no file extension, e.g. /login) answer with the host page. The query
+        // string is left off: the files are looked up by path alone (e.g. fonts/x.woff2?hash).
         var path = context.Request.Path.Value!.TrimStart('/');
-        var uri = _appBaseUri + path + context.Request.QueryString;
+        var uri = _appBaseUri + path;
         if (!TryGetResponseContent(uri, !Path.HasExtension(path), out var status, out _, out var content, out var headers))
         {
             context.Response.StatusCode = 404;
@@ -113,14 +114,13 @@ internal sealed class LoopbackWebViewManager : WebViewManager
             context.RequestAborted, _server!.Lifetime.ApplicationStopping);
         await page.RunAsync(message =>
         {
-            Console.WriteLine("DBG recv " + message[..Math.Min(200, message.Length)]);
             if (_page == page)
                 _ = Dispatcher.InvokeAsync(() => MessageReceived(_appBaseUri, message));
         }, stop.Token);
         Interlocked.CompareExchange(ref _page, null, page);
     }
 
-    protected override void SendMessage(string message) { Console.WriteLine("DBG send " + message[..Math.Min(200, message.Length)]); _page?.Send(message); }
+    protected override void SendMessage(string message) => _page?.Send(message);
 
     protected override void NavigateCore(Uri absoluteUri) => _page?.Send(NavigatePrefix + absoluteUri);
 
