@@ -120,6 +120,8 @@ public class LauncherUpdateService
                 OnUpdateProgressChanged?.Invoke();
             }
 
+            // The zip is closed before extraction opens it again.
+            await fileStream.DisposeAsync();
             _logger.LogInformation("Download complete ({Bytes} bytes). Extracting to {StagingDir}...", downloadedBytes, stagingDir);
             DownloadProgress = 100;
             OnUpdateProgressChanged?.Invoke();
