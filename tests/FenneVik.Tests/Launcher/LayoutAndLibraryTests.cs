@@ -1,6 +1,7 @@
 using Bunit;
 using FenneVik.Launcher.Components.Layout;
 using FenneVik.Launcher.Components.Pages;
+using Microsoft.AspNetCore.Components.Web;
 
 namespace FenneVik.Tests.Launcher;
 
@@ -16,5 +17,25 @@ public class LayoutAndLibraryTests(GatewayFixture gateway) : LauncherTestBase(ga
         Assert.Equal(["Home", "Library", "News", "Settings"], nav);
         Assert.Equal("login", cut.Find("a.login-link").GetAttribute("href"));
         Assert.Empty(cut.FindAll(".topbar-user"));
+    }
+
+    [Fact]
+    public async Task Library_Offline_ListsTheBuiltInCatalogueWithFilterCountsAndEmptyInstalledState()
+    {
+        var cut = Render<LauncherLibrary>();
+
+        cut.WaitForAssertion(() => Assert.NotEmpty(cut.FindAll(".lib-card")), TimeSpan.FromSeconds(10));
+        Assert.Equal(
+            ["Project Caldenex", "Project Caldenex Online", "StruggleRun", "Struggle to Match", "Plushie Warfare"],
+            cut.FindAll(".lib-card-title").Select(t => t.TextContent));
+        var filters = cut.FindAll(".library-filters button");
+        Assert.Equal(["All 5", "Installed 0", "Not Installed 5"],
+            filters.Select(b => string.Join(" ", b.TextContent.Split((char[]?)null, StringSplitOptions.RemoveEmptyEntries))));
+
+        await filters[1].ClickAsync(new MouseEventArgs());
+
+        Assert.Equal("No games found", cut.Find(".empty-state p").TextContent);
+        Assert.Empty(cut.FindAll(".lib-card"));
+        Assert.Contains("btn-primary", cut.FindAll(".library-filters button")[1].ClassName);
     }
 }

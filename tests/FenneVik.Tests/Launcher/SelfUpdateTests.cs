@@ -1,0 +1,101 @@
+using Bunit;
+using FenneVik.Gateway;
+using FenneVik.Launcher.Components.Layout;
+using FenneVik.Launcher.Services;
+using Microsoft.Maui;
+
+namespace FenneVik.Tests.Launcher;
+
+/// <summary>Stands in for MAUI's application handler: records the commands Application sends it (Quit → "Terminate").</summary>
+internal sealed class RecordingApplicationHandler : IElementHandler
+{
+    public List<string> Commands { get; } = [];
+    public object? PlatformView => null;
+    public IElement? VirtualView { get; private set; }
+    public IMauiContext? MauiContext { get; private set; }
+    public void SetMauiContext(IMauiContext mauiContext) => MauiContext = mauiContext;
+    public void SetVirtualView(IElement view) => VirtualView = view;
+    public void UpdateValue(string property) { }
+    public void DisconnectHandler() { }
+    public void Invoke(string command, object? args = null) => Commands.Add(command);
+}
+
+public class SelfUpdateTests(GatewayFixture gateway) : LauncherTestBase(gateway)
+{
+    private const string UrlVariable = "FENNEVIK_LAUNCHER_DOWNLOAD_URL";
+    private static readonly string Staging = Path.Combine(AppContext.BaseDirectory, "update-staging");
+    private LauncherUpdateService Updates => Get<LauncherUpdateService>();
+
+    [Theory, InlineData("1.1.0", "1.1.0"), InlineData("1.0.0", null), InlineData("0.9.0", null)]
+    public async Task Check_OffersOnlyANewerGatewayBuild(string gatewayVersion, string? offered)
+    {
+        var original = Gateway.State.FindBuild(GatewayState.LauncherGameId)!.Version;
+        Gateway.State.SetBuildVersion(GatewayState.LauncherGameId, gatewayVersion);
+        try
+        {
+            var info = await Updates.CheckForUpdateAsync();
+            Assert.Equal(offered, info?.LatestVersion);
+            if (info is not null) Assert.Equal("1.0.0", info.CurrentVersion);
+        }
+        finally { Gateway.State.SetBuildVersion(GatewayState.LauncherGameId, original); }
+    }
+
+    [Fact]
+    public async Task Apply_ExtractsToStaging_StoresTheVersion_StartsTheUpdaterAndQuits()
+    {
+        var handler = new RecordingApplicationHandler();
+        ((Microsoft.Maui.Controls.Application)Get<IApplication>()).Handler = handler;
+        Environment.SetEnvironmentVariable(UrlVariable, $"{Gateway.Url}/downloads/Solvilor-Launcher-Windows-x64.zip");
+        var log = Path.Combine(Staging, "updater-args.log");
+        try
+        {
+            Assert.Equal("1.1.0", (await Updates.CheckForUpdateAsync())?.LatestVersion);
+            await Updates.DownloadAndApplyUpdateAsync();
+            Assert.Equal("1.1.0", File.ReadAllText(Path.Combine(Staging, "VERSION")).Trim());
+            Assert.False(File.Exists(Path.Combine(AppContext.BaseDirectory, "update.zip")));
+            Assert.Equal("1.1.0", await Updates.GetCurrentVersionAsync());
+            Assert.Equal(100, Updates.DownloadProgress);
+            await TestWait.UntilAsync(() => File.Exists(log) && File.ReadAllText(log).Contains('\n'), 5);
+            Assert.Equal($"--pid {Environment.ProcessId} --source {Staging} --target {AppContext.BaseDirectory} --exe FenneVik.Launcher.exe",
+                File.ReadAllText(log).Trim());
+            Assert.Contains("Terminate", handler.Commands);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable(UrlVariable, null);
+            // The updater waits for this process to end and would then copy into the test's bin folder.
+            foreach (var pid in TestWait.PidsWithCommandLine(Staging))
+                try { System.Diagnostics.Process.GetProcessById(pid).Kill(); } catch (ArgumentException) { }
+            await TestWait.UntilAsync(() => TestWait.PidsWithCommandLine(Staging).Count == 0, 5);
+            if (Directory.Exists(Staging)) Directory.Delete(Staging, true);
+            File.Delete(Path.Combine(AppContext.BaseDirectory, "update.zip"));
+        }
+    }
+
+    [Fact]
+    public async Task Layout_Banner_OffersTheUpdate_AndAFailedDownloadShowsItsErrorNextToTheButton()
+    {
+        Environment.SetEnvironmentVariable(UrlVariable, $"{Gateway.Url}/downloads/missing.zip");
+        try
+        {
+            var cut = Render<LauncherLayout>();
+            cut.WaitForAssertion(() => Assert.Contains("Launcher update available: v1.1.0", cut.Find(".alert").TextContent));
+
+            cut.Find(".alert button").Click();
+
+            cut.WaitForAssertion(() => Assert.Contains("404 (Not Found)", cut.Find(".alert .text-danger").TextContent));
+            Assert.Contains("Update Now", cut.Find(".alert button").TextContent);
+            Assert.False(Updates.IsDownloading);
+            Assert.Equal("1.0.0", await Updates.GetCurrentVersionAsync());
+            await Assert.ThrowsAsync<HttpRequestException>(Updates.DownloadAndApplyUpdateAsync);
+        }
+        finally { Environment.SetEnvironmentVariable(UrlVariable, null); }
+    }
+}
+
+public class OfflineSelfUpdateTests(GatewayFixture gateway) : LauncherTestBase(gateway, offline: true)
+{
+    [Fact]
+    public async Task Check_GatewayDown_OffersNothing() =>
+        Assert.Null(await Get<LauncherUpdateService>().CheckForUpdateAsync());
+}
