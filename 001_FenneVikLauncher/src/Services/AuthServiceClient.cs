@@ -45,10 +45,12 @@ public class AuthServiceClient : GatewayServiceClient, IAuthService
         {
             await PostAsync(ApiRoutes.Auth.Logout);
         }
-        finally
+        catch (Exception ex) when (ex is HttpRequestException or TaskCanceledException)
         {
-            await _tokenStorage.ClearTokensAsync();
+            // An expired session or an unreachable gateway still signs out here.
         }
+
+        await _tokenStorage.ClearTokensAsync();
     }
 
     public Task<bool> IsAuthenticatedAsync() => _tokenStorage.HasValidTokenAsync();

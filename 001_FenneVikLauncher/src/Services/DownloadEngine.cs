@@ -31,6 +31,34 @@ public class DownloadEngine
         if (!File.Exists(partPath))
             startByte = 0;
 
+        // A .part that already holds the whole file (paused during its check) only needs the check.
+        if (expectedSize <= 0 || startByte < expectedSize)
+            await ReceiveAsync(url, partPath, expectedSize, startByte, progress, cancellationToken);
+
+        if (!string.IsNullOrEmpty(checksum))
+        {
+            var expected = checksum.StartsWith("sha256:", StringComparison.OrdinalIgnoreCase) ? checksum[7..] : checksum;
+            string actual;
+            await using (var file = File.OpenRead(partPath))
+                actual = Convert.ToHexString(await SHA256.HashDataAsync(file, cancellationToken));
+            if (!actual.Equals(expected, StringComparison.OrdinalIgnoreCase))
+            {
+                File.Delete(partPath);
+                throw new InvalidDataException($"Checksum mismatch: expected {expected}, got {actual.ToLowerInvariant()}");
+            }
+        }
+
+        File.Move(partPath, outputPath, overwrite: true);
+    }
+
+    private static async Task ReceiveAsync(
+        string url,
+        string partPath,
+        long expectedSize,
+        long startByte,
+        Action<long, long, double>? progress,
+        CancellationToken cancellationToken)
+    {
         using var request = new HttpRequestMessage(HttpMethod.Get, url);
         if (startByte > 0)
             request.Headers.Range = new RangeHeaderValue(startByte, null);
@@ -59,21 +87,6 @@ public class DownloadEngine
                 progress?.Invoke(downloaded, total, seconds > 0 ? (downloaded - startByte) / seconds : 0);
             }
         }
-
-        if (!string.IsNullOrEmpty(checksum))
-        {
-            var expected = checksum.StartsWith("sha256:", StringComparison.OrdinalIgnoreCase) ? checksum[7..] : checksum;
-            string actual;
-            await using (var file = File.OpenRead(partPath))
-                actual = Convert.ToHexString(await SHA256.HashDataAsync(file, cancellationToken));
-            if (!actual.Equals(expected, StringComparison.OrdinalIgnoreCase))
-            {
-                File.Delete(partPath);
-                throw new InvalidDataException($"Checksum mismatch: expected {expected}, got {actual.ToLowerInvariant()}");
-            }
-        }
-
-        File.Move(partPath, outputPath, overwrite: true);
     }
 
     public static Task ExtractZipAsync(string zipPath, string destinationFolder) =>

@@ -103,6 +103,19 @@ public class InstallAndPlayTests(GatewayFixture gateway) : LauncherTestBase(gate
         Assert.False(File.Exists(Part));
     }
 
+    [Fact]
+    public async Task DownloadEngine_AWholePartFileIsOnlyChecked()
+    {
+        var output = Path.Combine(DataDir, "whole.zip");
+        File.WriteAllBytes(output + ".part", Zip);
+
+        // The URL answers 404, so any request would fail the download.
+        await new DownloadEngine().DownloadAsync($"{Gateway.Url}/files/builds/missing.zip", output,
+            Convert.ToHexStringLower(SHA256.HashData(Zip)), Zip.Length, Zip.Length, null, CancellationToken.None);
+
+        Assert.Equal(Zip, File.ReadAllBytes(output));
+    }
+
     [Theory, InlineData("{0}", true), InlineData("sha256:{1}", true), InlineData("sha256:{2}", false)]
     public async Task DownloadEngine_ChecksTheSha256AndDropsAMismatchedFile(string format, bool matches)
     {

@@ -57,6 +57,15 @@ public abstract class LauncherTestBase : BunitContext
         JSInterop.Mode = JSRuntimeMode.Loose;
     }
 
+    protected override void Dispose(bool disposing)
+    {
+        base.Dispose(disposing);
+        if (!disposing) return;
+        Maui.Dispose();
+        try { Directory.Delete(DataDir, recursive: true); }
+        catch (IOException) { }
+    }
+
     protected T Get<T>() where T : notnull => Maui.Services.GetRequiredService<T>();
 
     protected async Task<LoginResponse> SignInAsync(string email = PilotEmail, string password = PilotPassword)

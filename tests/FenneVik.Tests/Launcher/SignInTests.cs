@@ -134,7 +134,7 @@ public class SignInTests(GatewayFixture gateway) : LauncherTestBase(gateway)
     }
 
     [Fact]
-    public async Task SignOut_WhenTheServerSessionIsAlreadyGone_StillClearsTheTokens()
+    public async Task SignOut_WhenTheServerSessionIsAlreadyGone_StillSignsOutHere()
     {
         await SignInAsync();
         Gateway.State.RevokeToken((await Get<ITokenStorageService>().GetAccessTokenAsync())!);
@@ -144,7 +144,7 @@ public class SignInTests(GatewayFixture gateway) : LauncherTestBase(gateway)
         await cut.Find("button[title='Sign Out']").ClickAsync(new MouseEventArgs());
 
         Assert.Null(await Get<ITokenStorageService>().GetAccessTokenAsync());
-        // Not asserted (bug, see report): the layout swallows the logout failure, so it neither
-        // clears the top bar nor reloads at /login.
+        Assert.Contains(Nav.History, h => h.Uri == "/login" && h.Options.ForceLoad);
+        Assert.Empty(cut.FindAll(".topbar-user"));
     }
 }

@@ -18,7 +18,7 @@ using Window = Microsoft.Maui.Controls.Window;
 
 namespace FenneVik.Launcher.Components.Layout
 {
-    public class LauncherLayout : LayoutComponentBase
+    public class LauncherLayout : LayoutComponentBase, IDisposable
     {
         /// <summary>
         /// CSS isolation attribute. Every element built here carries it so the scoped stylesheet
@@ -336,10 +336,12 @@ namespace FenneVik.Launcher.Components.Layout
 
             // Progress events may be raised off the renderer's thread. InvokeAsync marshals the
             // re-render back onto it, and each event redraws the banner's progress bar.
-            UpdateService.OnUpdateProgressChanged += () => InvokeAsync(StateHasChanged);
+            UpdateService.OnUpdateProgressChanged += OnUpdateProgressChanged;
 
             _updateInfo = await UpdateService.CheckForUpdateAsync();
         }
+
+        private void OnUpdateProgressChanged() => InvokeAsync(StateHasChanged);
 
         private void OnAuthChanged(UserInfo? user)
         {
@@ -444,7 +446,7 @@ namespace FenneVik.Launcher.Components.Layout
         public void Dispose()
         {
             AuthState.AuthenticationStateChanged -= OnAuthChanged;
-            UpdateService.OnUpdateProgressChanged -= () => InvokeAsync(StateHasChanged);
+            UpdateService.OnUpdateProgressChanged -= OnUpdateProgressChanged;
         }
     }
 }
