@@ -4,7 +4,7 @@ using Microsoft.Maui;
 
 namespace FenneVik.LauncherHost;
 
-internal sealed class HostApplicationHandler(Action end) : IElementHandler
+public sealed class HostApplicationHandler(Action end) : IElementHandler
 {
     public object? PlatformView => null;
     public IElement? VirtualView { get; private set; }

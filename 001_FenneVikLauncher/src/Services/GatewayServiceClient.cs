@@ -40,7 +40,6 @@ public abstract class GatewayServiceClient
     protected Task<T> GetAsync<T>(string path) => SendAsync<T>(HttpMethod.Get, path, null);
     protected Task<T> PostAsync<T>(string path, object? body = null) => SendAsync<T>(HttpMethod.Post, path, body);
     protected Task<T> PutAsync<T>(string path, object? body = null) => SendAsync<T>(HttpMethod.Put, path, body);
-    protected Task<T> DeleteAsync<T>(string path) => SendAsync<T>(HttpMethod.Delete, path, null);
 
     protected Task PostAsync(string path, object? body = null) => SendAsync<object>(HttpMethod.Post, path, body);
     protected Task PutAsync(string path, object? body = null) => SendAsync<object>(HttpMethod.Put, path, body);

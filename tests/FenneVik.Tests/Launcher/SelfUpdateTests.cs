@@ -2,23 +2,10 @@ using Bunit;
 using FenneVik.Gateway;
 using FenneVik.Launcher.Components.Layout;
 using FenneVik.Launcher.Services;
+using FenneVik.LauncherHost;
 using Microsoft.Maui;
 
 namespace FenneVik.Tests.Launcher;
-
-/// <summary>Stands in for MAUI's application handler: records the commands Application sends it (Quit → "Terminate").</summary>
-internal sealed class RecordingApplicationHandler : IElementHandler
-{
-    public List<string> Commands { get; } = [];
-    public object? PlatformView => null;
-    public IElement? VirtualView { get; private set; }
-    public IMauiContext? MauiContext { get; private set; }
-    public void SetMauiContext(IMauiContext mauiContext) => MauiContext = mauiContext;
-    public void SetVirtualView(IElement view) => VirtualView = view;
-    public void UpdateValue(string property) { }
-    public void DisconnectHandler() { }
-    public void Invoke(string command, object? args = null) => Commands.Add(command);
-}
 
 public class SelfUpdateTests(GatewayFixture gateway) : LauncherTestBase(gateway)
 {
@@ -43,8 +30,8 @@ public class SelfUpdateTests(GatewayFixture gateway) : LauncherTestBase(gateway)
     [Fact]
     public async Task Apply_ExtractsToStaging_StoresTheVersion_StartsTheUpdaterAndQuits()
     {
-        var handler = new RecordingApplicationHandler();
-        ((Microsoft.Maui.Controls.Application)Get<IApplication>()).Handler = handler;
+        var quit = false;
+        ((Microsoft.Maui.Controls.Application)Get<IApplication>()).Handler = new HostApplicationHandler(() => quit = true);
         Environment.SetEnvironmentVariable(UrlVariable, $"{Gateway.Url}/downloads/Solvilor-Launcher-Windows-x64.zip");
         var log = Path.Combine(Staging, "updater-args.log");
         try
@@ -58,7 +45,7 @@ public class SelfUpdateTests(GatewayFixture gateway) : LauncherTestBase(gateway)
             await TestWait.UntilAsync(() => File.Exists(log) && File.ReadAllText(log).Contains('\n'), 5);
             Assert.Equal($"--pid {Environment.ProcessId} --source {Staging} --target {AppContext.BaseDirectory} --exe FenneVik.Launcher.exe",
                 File.ReadAllText(log).Trim());
-            Assert.Contains("Terminate", handler.Commands);
+            Assert.True(quit);
         }
         finally
         {
