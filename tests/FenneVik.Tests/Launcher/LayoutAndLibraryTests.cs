@@ -1,7 +1,9 @@
 using Bunit;
 using FenneVik.Launcher.Components.Layout;
 using FenneVik.Launcher.Components.Pages;
+using FenneVik.LauncherHost;
 using Microsoft.AspNetCore.Components.Web;
+using Microsoft.Maui;
 
 namespace FenneVik.Tests.Launcher;
 
@@ -17,6 +19,24 @@ public class LayoutAndLibraryTests(GatewayFixture gateway) : LauncherTestBase(ga
         Assert.Equal(["Home", "Library", "News", "Settings"], nav);
         Assert.Equal("login", cut.Find("a.login-link").GetAttribute("href"));
         Assert.Empty(cut.FindAll(".topbar-user"));
+    }
+
+    [Fact]
+    public void Layout_TopbarClose_EndsTheHostThroughItsApplicationHandler()
+    {
+        var app = (Microsoft.Maui.Controls.Application)Get<IApplication>();
+        var ended = false;
+        app.Handler = new HostApplicationHandler(() => ended = true);
+        ((IApplication)app).CreateWindow(new ActivationState(new MauiContext(Maui.Services)));
+        var cut = Render<LauncherLayout>();
+
+        Assert.Equal(["Minimize", "Maximize", "Close"], cut.FindAll(".topbar-right > button").Select(b => b.GetAttribute("title")));
+        cut.Find(".topbar-drag-region").MouseDown();
+        cut.Find("button[title=Minimize]").Click();
+        Assert.False(ended);
+        cut.Find("button[title=Close]").Click();
+
+        Assert.True(ended);
     }
 
     [Fact]

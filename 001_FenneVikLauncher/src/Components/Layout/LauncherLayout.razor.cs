@@ -88,8 +88,12 @@ namespace FenneVik.Launcher.Components.Layout
             builder.AddAttribute(1, "class", "launcher-topbar");
             builder.AddAttribute(2, ScopeId);
             builder.AddMarkupContent(3,
-                "<div class=\"topbar-left\" b-gffmm5hcd6><span class=\"topbar-brand\" b-gffmm5hcd6>Solvilor Launcher</span></div>\n" +
-                "<div class=\"topbar-drag-region\" b-gffmm5hcd6></div>\n");
+                "<div class=\"topbar-left\" b-gffmm5hcd6><span class=\"topbar-brand\" b-gffmm5hcd6>Solvilor Launcher</span></div>\n");
+            builder.OpenElement(22, "div");
+            builder.AddAttribute(23, "class", "topbar-drag-region");
+            builder.AddAttribute(24, "onmousedown", EventCallback.Factory.Create<MouseEventArgs>(this, OnTopbarMouseDown));
+            builder.AddAttribute(25, ScopeId);
+            builder.CloseElement();
 
             builder.OpenElement(4, "div");
             builder.AddAttribute(5, "class", "topbar-right");
@@ -120,8 +124,32 @@ namespace FenneVik.Launcher.Components.Layout
 
                 builder.CloseElement();
             }
+
+            // The window controls show signed in or out; the system caption buttons are hidden.
+            builder.OpenRegion(26);
+            RenderWindowButton(builder, "Minimize", "bi-dash-lg", OnMinimizeClicked);
+            builder.CloseRegion();
+
+            builder.OpenRegion(27);
+            RenderWindowButton(builder, "Maximize", "bi-square", OnMaximizeClicked);
+            builder.CloseRegion();
+
+            builder.OpenRegion(28);
+            RenderWindowButton(builder, "Close", "bi-x-lg", OnCloseClicked);
+            builder.CloseRegion();
             builder.CloseElement();
 
+            builder.CloseElement();
+        }
+
+        private void RenderWindowButton(RenderTreeBuilder builder, string title, string icon, Action onClick)
+        {
+            builder.OpenElement(0, "button");
+            builder.AddAttribute(1, "class", "btn-topbar-action");
+            builder.AddAttribute(2, "title", title);
+            builder.AddAttribute(3, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, onClick));
+            builder.AddAttribute(4, ScopeId);
+            builder.AddMarkupContent(5, $"<i class=\"bi {icon}\" {ScopeId}></i>");
             builder.CloseElement();
         }
 
