@@ -22,7 +22,7 @@ public class LayoutAndLibraryTests(GatewayFixture gateway) : LauncherTestBase(ga
     }
 
     [Fact]
-    public void Layout_TopbarClose_EndsTheHostThroughItsApplicationHandler()
+    public async Task Layout_TopbarClose_EndsTheHostThroughItsApplicationHandler()
     {
         var app = (Microsoft.Maui.Controls.Application)Get<IApplication>();
         var ended = false;
@@ -31,10 +31,10 @@ public class LayoutAndLibraryTests(GatewayFixture gateway) : LauncherTestBase(ga
         var cut = Render<LauncherLayout>();
 
         Assert.Equal(["Minimize", "Maximize", "Close"], cut.FindAll(".topbar-right > button").Select(b => b.GetAttribute("title")));
-        cut.Find(".topbar-drag-region").MouseDown();
-        cut.Find("button[title=Minimize]").Click();
+        await cut.Find(".topbar-drag-region").MouseDownAsync(new MouseEventArgs());
+        await cut.Find("button[title=Minimize]").ClickAsync(new MouseEventArgs());
         Assert.False(ended);
-        cut.Find("button[title=Close]").Click();
+        await cut.Find("button[title=Close]").ClickAsync(new MouseEventArgs());
 
         Assert.True(ended);
     }
