@@ -13,7 +13,10 @@ public class ToastService
         _defaultTimeoutMs = defaultTimeoutMs;
     }
 
-    public IReadOnlyList<Toast> Toasts => _toasts.AsReadOnly();
+    /// <summary>
+    /// A copy taken under the lock, since the timed removals change the list on pool threads.
+    /// </summary>
+    public IReadOnlyList<Toast> Toasts { get { lock (_toasts) return _toasts.ToList(); } }
 
     public event Action<Toast>? OnToastAdded;
     public event Action<string>? OnToastRemoved;
@@ -26,7 +29,7 @@ public class ToastService
     public void Remove(string id)
     {
         // Removing an unknown id is harmless, but OnToastRemoved still fires for it.
-        _toasts.RemoveAll(t => t.Id == id);
+        lock (_toasts) _toasts.RemoveAll(t => t.Id == id);
         OnToastRemoved?.Invoke(id);
     }
 
@@ -39,15 +42,16 @@ public class ToastService
             CreatedAt: DateTimeOffset.UtcNow
         );
 
-        _toasts.Add(toast);
+        lock (_toasts) _toasts.Add(toast);
         OnToastAdded?.Invoke(toast);
 
         // Schedule removal
         _ = Task.Delay(_defaultTimeoutMs).ContinueWith(_ =>
         {
             // If the toast was already removed by hand, this is a no-op but the removal event
-            // fires a second time.
-            _toasts.RemoveAll(t => t.Id == toast.Id);
+            // fires a second time. It runs on a pool thread, so the list is locked and subscribers
+            // that render must switch to their own context.
+            lock (_toasts) _toasts.RemoveAll(t => t.Id == toast.Id);
             OnToastRemoved?.Invoke(toast.Id);
         });
     }

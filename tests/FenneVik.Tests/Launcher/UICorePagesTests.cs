@@ -1,5 +1,6 @@
 using Bunit;
 using Bunit.TestDoubles;
+using FenneVik.Shared.Enums;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
 using Solvilor.UI.Core.Components.Layout;
@@ -126,15 +127,16 @@ public class UICorePagesTests(GatewayFixture gateway) : LauncherTestBase(gateway
     }
 
     [Theory]
-    [InlineData(typeof(Downloads), "Download Solvilor")]
-    [InlineData(typeof(TermsOfService), "Terms of Service")]
-    [InlineData(typeof(PrivacyPolicy), "Privacy Policy")]
-    [InlineData(typeof(GdprCompliance), "GDPR Compliance")]
-    public void StaticPages_RenderTheirHeading(Type page, string heading)
+    [InlineData(typeof(Downloads), "Download Solvilor", null)]
+    [InlineData(typeof(TermsOfService), "Terms of Service", "Last updated: August 1, 2026")]
+    [InlineData(typeof(PrivacyPolicy), "Privacy Policy", "Last updated: August 1, 2026")]
+    [InlineData(typeof(GdprCompliance), "GDPR Compliance", "Last updated: August 1, 2026")]
+    public void StaticPages_RenderTheirHeadingAndRevisionDate(Type page, string heading, string? lastUpdated)
     {
         var cut = Render(b => { b.OpenComponent(0, page); b.CloseComponent(); });
 
         Assert.Equal(heading, cut.Find("h1").TextContent);
+        if (lastUpdated is not null) Assert.Equal(lastUpdated, cut.Find("h1 + p.text-muted").TextContent);
     }
 
     [Fact]
@@ -160,6 +162,30 @@ public class UICorePagesTests(GatewayFixture gateway) : LauncherTestBase(gateway
         Assert.Empty(cut.FindAll("script"));
         Assert.DoesNotContain("alert(1)", cut.Markup);
         Assert.DoesNotContain("Hidden draft section", cut.Markup);
+    }
+
+    [Fact]
+    public void Landing_MediaSection_EmbedsOnlyAWebVideoLinkAndShowsContentForAnyOther()
+    {
+        var sections = Gateway.State.CmsPages["landing"];
+        var media = sections[0] with { SectionType = CmsSectionType.MediaGallery, Content = "<p>Trailer soon.</p>", SortOrder = 10 };
+        lock (Gateway.State.Sync)
+        {
+            sections.Add(media with { SectionId = "media-web", Title = "Trailer", VideoUrl = "https://videos.example/embed/1" });
+            sections.Add(media with { SectionId = "media-placeholder", Title = "Placeholder", VideoUrl = "javascript:void(0)" });
+        }
+        try
+        {
+            var cut = Render<Landing>();
+
+            cut.WaitForAssertion(() => Assert.Equal("https://videos.example/embed/1", cut.Find("iframe").GetAttribute("src")), Wait);
+            Assert.Single(cut.FindAll("iframe"));
+            Assert.Equal("Trailer soon.", cut.Find(".landing-section .mt-4 p").TextContent);
+        }
+        finally
+        {
+            lock (Gateway.State.Sync) sections.RemoveAll(s => s.SectionId.StartsWith("media-"));
+        }
     }
 }
 

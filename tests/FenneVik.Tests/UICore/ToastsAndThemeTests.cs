@@ -49,6 +49,26 @@ public class ToastServiceTests
     }
 
     [Fact]
+    public async Task Toasts_shown_from_many_threads_are_all_listed_and_all_expire()
+    {
+        const int count = 2000;
+        var service = new ToastService(defaultTimeoutMs: 0);
+        for (var round = 0; round < 8; round++)
+        {
+            var removals = 0;
+            var allRemoved = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
+            Action<string> removed = _ => { if (Interlocked.Increment(ref removals) == count) allRemoved.TrySetResult(); };
+            service.OnToastRemoved += removed;
+
+            Parallel.For(0, count, i => service.ShowInfo($"toast {i}"));
+
+            await allRemoved.Task.WaitAsync(TimeSpan.FromSeconds(10));
+            service.OnToastRemoved -= removed;
+            Assert.Empty(service.Toasts);
+        }
+    }
+
+    [Fact]
     public void Remove_drops_only_that_toast_and_raises_removal()
     {
         var service = new ToastService();
@@ -110,6 +130,23 @@ public class ToastContainerTests : BunitContext
             Assert.Equal("Heads up", cut.Find(".toast.border-warning .toast-body").TextContent);
         });
         cut.WaitForAssertion(() => Assert.Empty(cut.FindAll(".toast")), TimeSpan.FromSeconds(5));
+    }
+
+    [Fact]
+    public void Toasts_raised_and_expiring_on_other_threads_all_leave_the_stack()
+    {
+        var cut = Render<ToastContainer>();
+
+        for (var round = 0; round < 10; round++)
+        {
+            Parallel.For(0, 40, i =>
+            {
+                _notifications.ShowToast($"note {i}", ToastType.Info, durationMs: i % 3);
+                if (i % 10 == 0) _toastService.ShowInfo($"toast {i}");
+            });
+
+            cut.WaitForAssertion(() => Assert.Empty(cut.FindAll(".toast")), TimeSpan.FromSeconds(5));
+        }
     }
 }
 

@@ -15,6 +15,11 @@ namespace Solvilor.UI.Core.Components.Pages;
 public class GdprCompliance : ComponentBase
 {
     /// <summary>
+    /// The date this page's text last changed; set it anew whenever the text is edited.
+    /// </summary>
+    private static readonly DateTime LastUpdated = new(2026, 8, 1);
+
+    /// <summary>
     /// Sequence numbers are fixed literals that ascend in source order. Keep them that way when
     /// adding frames, since the renderer diffs by them.
     /// </summary>
@@ -39,10 +44,9 @@ public class GdprCompliance : ComponentBase
         builder.OpenElement(11, "p");
         builder.AddAttribute(12, "class", "text-muted mb-4");
         builder.AddContent(13, "Last updated: ");
-        // This is the UTC date at the moment of rendering, so it reads as the current day on every
-        // visit. The month name follows the current culture, and the format gives the full month,
-        // the day without a leading zero and a four-digit year.
-        builder.AddContent(14, DateTime.UtcNow.ToString("MMMM d, yyyy"));
+        // The month name follows the current culture, and the format gives the full month, the day
+        // without a leading zero and a four-digit year.
+        builder.AddContent(14, LastUpdated.ToString("MMMM d, yyyy"));
         builder.CloseElement();
 
         // Markup content is written out as-is, without HTML encoding, and is never parsed into

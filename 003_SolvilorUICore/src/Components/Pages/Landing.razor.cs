@@ -125,9 +125,9 @@ public class Landing : ComponentBase, IAsyncDisposable
                         builder.AddContent(47, section.Title);
                         builder.CloseElement();
                         builder.CloseElement();
-                        // VideoUrl wins over ImageUrl. Content shows only when both are null or
-                        // empty, so a media section with a URL never shows its Content.
-                        if (!string.IsNullOrEmpty(section.VideoUrl))
+                        // A web (http or https) VideoUrl wins over ImageUrl. Content shows only when
+                        // neither is there, so a media section with a URL never shows its Content.
+                        if (IsWebUrl(section.VideoUrl))
                         {
                             builder.OpenElement(48, "div");
                             builder.AddAttribute(49, "class", "ratio ratio-16x9 mt-4 rounded overflow-hidden");
@@ -295,6 +295,13 @@ public class Landing : ComponentBase, IAsyncDisposable
     {
         return (MarkupString)InputSanitizer.SanitizeRichContent(content);
     }
+
+    /// <summary>
+    /// Only an absolute http or https link may become an iframe source; any other scheme (javascript:,
+    /// data:) would run in the page.
+    /// </summary>
+    private static bool IsWebUrl(string? url) =>
+        Uri.TryCreate(url, UriKind.Absolute, out var uri) && (uri.Scheme == Uri.UriSchemeHttps || uri.Scheme == Uri.UriSchemeHttp);
 
     /// <summary>
     /// The URL goes into the style text as given, wrapped in single quotes.

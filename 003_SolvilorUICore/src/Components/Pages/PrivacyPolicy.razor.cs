@@ -12,6 +12,11 @@ namespace Solvilor.UI.Core.Components.Pages;
 public class PrivacyPolicy : ComponentBase
 {
     /// <summary>
+    /// The date this page's text last changed; set it anew whenever the text is edited.
+    /// </summary>
+    private static readonly System.DateTime LastUpdated = new(2026, 8, 1);
+
+    /// <summary>
     /// Sequence numbers are fixed literals tied to each call's place in the source, and they rise
     /// through the method. The diff matches frames across renders by these numbers, so they must
     /// not be computed or reused in a loop. Renumbering or reordering changes which frames are
@@ -51,7 +56,7 @@ public class PrivacyPolicy : ComponentBase
         // AddContent HTML-encodes its string, so this text shows literally even if it contains
         // markup characters.
         __builder.AddContent(13, "Last updated: ");
-        __builder.AddContent(14, System.DateTime.UtcNow.ToString("MMMM d, yyyy"));
+        __builder.AddContent(14, LastUpdated.ToString("MMMM d, yyyy"));
         __builder.CloseElement();
 
         __builder.AddMarkupContent(15, "\r\n\r\n            ");

@@ -13,6 +13,11 @@ namespace Solvilor.UI.Core.Components.Pages;
 public class TermsOfService : ComponentBase
 {
     /// <summary>
+    /// The date this page's text last changed; set it anew whenever the text is edited.
+    /// </summary>
+    private static readonly DateTime LastUpdated = new(2026, 8, 1);
+
+    /// <summary>
     /// A raw string literal keeps the quotes and markup inside unescaped; its indentation is
     /// trimmed relative to the closing delimiter.
     /// </summary>
@@ -144,9 +149,7 @@ public class TermsOfService : ComponentBase
         builder.OpenElement(10, "p");
         builder.AddAttribute(11, "class", "text-muted mb-4");
         builder.AddContent(12, "Last updated: ");
-        // The "Last updated" date is the current UTC date at render time, not a stored value, so
-        // it changes every day the page is viewed.
-        builder.AddContent(13, DateTime.UtcNow.ToString("MMMM d, yyyy"));
+        builder.AddContent(13, LastUpdated.ToString("MMMM d, yyyy"));
         builder.CloseElement();
 
         // LegalContent is added as raw markup, unencoded; its text is rendered verbatim, so any

@@ -81,18 +81,16 @@ public class ToastContainer : ComponentBase, IDisposable
 
     private void HandleNotificationToast(ToastNotification toast)
     {
-        _toasts.Add(new UnifiedToast(toast.Id, toast.Message, toast.Type));
-        // Handlers can be raised off the renderer's context, so re-rendering goes through
-        // InvokeAsync.
-        InvokeAsync(StateHasChanged);
+        // Handlers can be raised off the renderer's context, so _toasts changes and re-renders
+        // go through InvokeAsync, where the render enumerates it.
+        InvokeAsync(() => { _toasts.Add(new UnifiedToast(toast.Id, toast.Message, toast.Type)); StateHasChanged(); });
 
         // The removal timer is not cancelled. If the user closes the toast first, RemoveAll just
         // finds nothing to remove. A DurationMs of 0 removes the toast right away.
         _ = Task.Delay(toast.DurationMs).ContinueWith(_ =>
         {
-            // This runs on a thread-pool continuation and changes _toasts outside InvokeAsync.
-            _toasts.RemoveAll(t => t.Id == toast.Id);
-            InvokeAsync(StateHasChanged);
+            // This runs on a thread-pool continuation, so it changes _toasts inside InvokeAsync.
+            InvokeAsync(() => { _toasts.RemoveAll(t => t.Id == toast.Id); StateHasChanged(); });
         });
     }
 
@@ -106,14 +104,12 @@ public class ToastContainer : ComponentBase, IDisposable
             ToastLevel.Error => ToastType.Error,
             _ => ToastType.Info
         };
-        _toasts.Add(new UnifiedToast(toast.Id, toast.Message, type));
-        InvokeAsync(StateHasChanged);
+        InvokeAsync(() => { _toasts.Add(new UnifiedToast(toast.Id, toast.Message, type)); StateHasChanged(); });
     }
 
     private void HandleToastServiceRemoved(string id)
     {
-        _toasts.RemoveAll(t => t.Id == id);
-        InvokeAsync(StateHasChanged);
+        InvokeAsync(() => { _toasts.RemoveAll(t => t.Id == id); StateHasChanged(); });
     }
 
     /// <summary>
