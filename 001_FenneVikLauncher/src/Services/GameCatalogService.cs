@@ -397,21 +397,19 @@ public class GameCatalogService : IGameCatalogService
     private HashSet<string>? _ownedGameIds;
 
     /// <summary>
-    /// Computed once per instance. The same set instance is returned to every caller, so changes a
-    /// caller makes to it are seen by later callers.
+    /// Computed once per instance. The same set instance is returned to every caller once it is
+    /// filled, so changes a caller makes to it are seen by later callers.
     /// </summary>
     public async Task<HashSet<string>> GetOwnedGameIdsAsync()
     {
         if (_ownedGameIds is not null)
         {
-            // There is no lock. Concurrent first calls can each reset the field and fill it in
-            // parallel.
             return _ownedGameIds;
         }
 
-        // Assigned before awaits, so a call made while this one is running gets a set that is
-        // still being filled.
-        _ownedGameIds = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        // Filled locally and published only when complete, so a call made while this one is
+        // running computes its own set instead of getting one that is still being filled.
+        var ownedGameIds = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
         // Check inventory for LicenseGame items
         try
@@ -439,7 +437,7 @@ public class GameCatalogService : IGameCatalogService
                                 // The remainder after the prefix becomes the id. Given
                                 // "License.Game.plushie-warfare", it yields "plushie-warfare". A
                                 // tag that is exactly the prefix adds "".
-                                _ownedGameIds.Add(tag["License.Game.".Length..]);
+                                ownedGameIds.Add(tag["License.Game.".Length..]);
                             }
                         }
                     }
@@ -459,11 +457,12 @@ public class GameCatalogService : IGameCatalogService
             // counts as owned.
             if (game.PlatformLinks.Any(p => p.IsFree))
             {
-                _ownedGameIds.Add(game.GameId);
+                ownedGameIds.Add(game.GameId);
             }
         }
 
-        return _ownedGameIds;
+        // The first call to finish publishes its set; a concurrent one returns that same set.
+        return _ownedGameIds ??= ownedGameIds;
     }
 
     /// <summary>

@@ -145,6 +145,7 @@ public class GameProcessManager : IDisposable
     private async Task RecordSessionEnd(string gameId, GameProcessInfo info)
     {
         var session = DateTimeOffset.UtcNow - info.StartedAt;
+        info.Process.Dispose();
         _logger.LogInformation("Game {GameId} exited after {Duration}", gameId, session);
 
         // Read existing playtime and add this session

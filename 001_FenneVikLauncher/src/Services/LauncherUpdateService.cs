@@ -149,9 +149,6 @@ public class LauncherUpdateService
                 throw new FileNotFoundException("SolvilorUpdater.exe not found");
             }
 
-            // Persist the new version so the launcher knows what it is after restart
-            await SecureStorage.SetAsync(InstalledVersionKey, AvailableUpdate.LatestVersion);
-
             // Pass our PID so the updater can wait until the launcher no longer holds any file handles
             var launcherPid = Environment.ProcessId;
 
@@ -164,6 +161,10 @@ public class LauncherUpdateService
                 UseShellExecute = true,
                 CreateNoWindow = false
             });
+
+            // Persist the new version, once the updater has started, so the launcher knows what it
+            // is after restart
+            await SecureStorage.SetAsync(InstalledVersionKey, AvailableUpdate.LatestVersion);
 
             // Let the updater spawn first, THEN shut down the launcher
             await Task.Delay(500);

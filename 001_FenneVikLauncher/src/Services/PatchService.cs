@@ -122,9 +122,8 @@ public class PatchService : IPatchService
         // Cancelar descarga anterior si existe
         if (_activeDownloads.TryGetValue(gameId, out var existingCts))
         {
-            // Cancelling the previous token ends its task, whose finally removes the entry by
-            // gameId. That can drop the new token registered below and leave it out of reach of
-            // pause and cancel.
+            // Cancelling the previous token ends its task, whose finally then leaves the entry
+            // alone, so the new token registered below stays in reach of pause and cancel.
             await existingCts.CancelAsync();
             existingCts.Dispose();
         }
@@ -137,6 +136,8 @@ public class PatchService : IPatchService
         var game = await _catalog.GetGameByIdAsync(gameId);
         if (game is null)
         {
+            _activeDownloads.Remove(gameId);
+            cts.Dispose();
             return new PatchProgress(gameId, PatchStatus.Failed, null, 0, 0, 0,
                 "Game not found in catalog");
         }
@@ -422,9 +423,10 @@ public class PatchService : IPatchService
         }
         finally
         {
-            // Runs on every exit path; it removes by key and so can also drop a newer token
-            // registered for the same game.
-            _activeDownloads.Remove(gameId);
+            // A cancelled download's entry was already removed (pause, cancel) or replaced by a
+            // newer one (restart) by whoever cancelled it, so only an uncancelled one removes it.
+            if (!cancellationToken.IsCancellationRequested)
+                _activeDownloads.Remove(gameId);
         }
     }
 
@@ -506,7 +508,8 @@ public class PatchService : IPatchService
         }
         finally
         {
-            _activeDownloads.Remove(gameId);
+            if (!cancellationToken.IsCancellationRequested)
+                _activeDownloads.Remove(gameId);
         }
     }
 

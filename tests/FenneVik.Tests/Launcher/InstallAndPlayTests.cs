@@ -166,6 +166,22 @@ public class InstallAndPlayTests(GatewayFixture gateway) : LauncherTestBase(gate
     }
 
     [Fact]
+    public async Task Restart_WhileTheSimulationRuns_LeavesTheNewDownloadPausable()
+    {
+        const string noDownload = "struggle-run";
+        await DownloadAsync(noDownload, until: p => p.BytesDownloaded > 0);
+        await DownloadAsync(noDownload, until: p => p.BytesDownloaded > 0);
+        await Task.Delay(400); // the first simulation ends on its cancelled token
+        var events = new List<PatchProgress>();
+        Patch.OnProgressChanged += p => { lock (events) events.Add(p); };
+
+        await Patch.PauseDownloadAsync(noDownload);
+        await Task.Delay(600); // a running simulation would report every 100–300 ms
+
+        lock (events) Assert.Equal("Download paused", Assert.Single(events).ErrorMessage);
+    }
+
+    [Fact]
     public async Task Library_ShowsInstalledVersion_ThenUpdateAvailableWhenTheGatewayHasANewerBuild()
     {
         await SignInAsync();
@@ -292,7 +308,11 @@ public class InstallAndPlayTests(GatewayFixture gateway) : LauncherTestBase(gate
         if (signedIn) await SignInAsync();
         string[] free = ["plushie-warfare", "struggle-run"];
         string[] licences = ["project-caldenex", "starlight-courier", "iron-harbor"];
-        Assert.Equal((signedIn ? licences.Concat(free) : free).Order(), (await Catalog.GetOwnedGameIdsAsync()).Order());
+        var expected = (signedIn ? licences.Concat(free) : free).Order();
+        var first = Catalog.GetOwnedGameIdsAsync();
+        // Read as it is returned, while the first call still awaits the gateway.
+        Assert.Equal(expected, (await Catalog.GetOwnedGameIdsAsync()).Order().ToList());
+        Assert.Equal(expected, (await first).Order());
         Assert.Equal(signedIn, await Catalog.OwnsGameAsync("IRON-HARBOR"));
         Assert.True(await Catalog.OwnsGameAsync("Struggle-Run"));
         Assert.False(await Catalog.OwnsGameAsync("struggle-to-match"));

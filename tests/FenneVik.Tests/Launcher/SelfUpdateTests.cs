@@ -75,6 +75,11 @@ public class SelfUpdateTests(GatewayFixture gateway) : LauncherTestBase(gateway)
             Assert.False(Updates.IsDownloading);
             Assert.Equal("1.0.0", await Updates.GetCurrentVersionAsync());
             await Assert.ThrowsAsync<HttpRequestException>(Updates.DownloadAndApplyUpdateAsync);
+
+            await DisposeComponentsAsync();
+            var handlers = typeof(LauncherUpdateService).GetField(nameof(LauncherUpdateService.OnUpdateProgressChanged),
+                System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!;
+            Assert.Null(handlers.GetValue(Updates));
         }
         finally { Environment.SetEnvironmentVariable(UrlVariable, null); }
     }

@@ -106,7 +106,7 @@ public class SignInTests(GatewayFixture gateway) : LauncherTestBase(gateway)
     }
 
     [Fact]
-    public async Task Home_SignedOut_PromptsToSignInAndItsButtonGoesToLogin()
+    public async Task Home_SignedOut_PromptsToSignInAndItsButtonGoesToLogin_ThenLoadsTheGamesOnSignIn()
     {
         var cut = Render<LauncherHome>();
 
@@ -114,6 +114,11 @@ public class SignInTests(GatewayFixture gateway) : LauncherTestBase(gateway)
         Assert.Empty(cut.FindAll(".featured-hero"));
         await cut.Find(".login-prompt button").ClickAsync(new MouseEventArgs());
         Assert.Equal("/login", Assert.Single(Nav.History).Uri);
+
+        // The sign-in event is raised on the test's thread, not the renderer's.
+        await SignInAsync();
+
+        cut.WaitForAssertion(() => Assert.Equal(6, cut.FindAll(".game-card").Count), TimeSpan.FromSeconds(5));
     }
 
     [Fact]

@@ -17,6 +17,7 @@ public class LauncherHome : ComponentBase, IDisposable
     [Inject] private FenneVik.Contracts.Services.IPatchService PatchService { get; set; } = null!;
     [Inject] private FenneVik.Contracts.Services.ISocialService Social { get; set; } = null!;
     [Inject] private FenneVik.Contracts.Services.IGameCatalogService GameCatalog { get; set; } = null!;
+    [Inject] private FenneVik.Contracts.Services.INotificationService Notifications { get; set; } = null!;
 
     private List<GameTitle> _games = new();
     private List<LocalGameInstall> _installs = new();
@@ -417,17 +418,16 @@ public class LauncherHome : ComponentBase, IDisposable
     private async Task LoadDataAsync()
     {
         _isLoading = true;
-        // LoadDataAsync is also called from OnAuthChanged, outside the renderer's context, and
-        // this direct StateHasChanged call does not go through InvokeAsync, unlike the call in the
-        // finally block.
-        StateHasChanged();
+        // LoadDataAsync is also called from OnAuthChanged, outside the renderer's context, so this
+        // re-render goes through InvokeAsync, like the call in the finally block.
+        await InvokeAsync(StateHasChanged);
 
         try
         {
             // The outer catch covers the games call and the installs call. If the installs call
-            // throws, _games is cleared even though it loaded, and _installs keeps its previous
-            // list. News has its own catch, so a news failure leaves games and installs as they
-            // are.
+            // throws, _games is cleared even though it loaded, _installs keeps its previous list,
+            // and the error shows as a toast. News has its own catch, so a news failure leaves
+            // games and installs as they are.
             try
             {
                 // Load games from API
@@ -447,9 +447,10 @@ public class LauncherHome : ComponentBase, IDisposable
                     _newsPosts = new List<NewsPostSummaryDto>();
                 }
             }
-            catch
+            catch (Exception ex)
             {
                 _games = new List<GameTitle>();
+                Notifications.ShowToast(ex.Message, FenneVik.Contracts.Services.ToastType.Error);
             }
         }
         finally
@@ -482,8 +483,7 @@ public class LauncherHome : ComponentBase, IDisposable
     }
 
     /// <summary>
-    /// Exceptions from launching are swallowed, so a failed launch leaves the page unchanged with
-    /// no message.
+    /// A failed launch leaves the page unchanged and shows its message as a toast.
     /// </summary>
     private async Task LaunchGame(string gameId)
     {
@@ -491,14 +491,15 @@ public class LauncherHome : ComponentBase, IDisposable
         {
             await PatchService.LaunchGameAsync(gameId);
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+            Notifications.ShowToast(ex.Message, FenneVik.Contracts.Services.ToastType.Error);
         }
     }
 
     /// <summary>
-    /// As with launching, a failed download start is swallowed. The card keeps showing Install
-    /// because _installs is not reloaded here.
+    /// As with launching, a failed download start shows its message as a toast. The card keeps
+    /// showing Install because _installs is not reloaded here.
     /// </summary>
     private async Task InstallGame(string gameId)
     {
@@ -506,8 +507,9 @@ public class LauncherHome : ComponentBase, IDisposable
         {
             await PatchService.StartDownloadAsync(gameId);
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+            Notifications.ShowToast(ex.Message, FenneVik.Contracts.Services.ToastType.Error);
         }
     }
 
