@@ -26,16 +26,16 @@ public class LauncherHome : ComponentBase, IDisposable
     private bool _isLoading = true;
 
     /// <summary>
-    /// The first game in the catalog order is the featured one, and _otherGames holds the rest.
+    /// The first game in the catalog order is the featured one, and OtherGames holds the rest.
     /// With a single game, the "Your Games" grid is empty. With no games, the hero is omitted and
     /// only the empty grid heading shows.
     /// </summary>
-    private GameTitle? _featuredGame => _games.FirstOrDefault();
+    private GameTitle? FeaturedGame => _games.FirstOrDefault();
     /// <summary>
     /// This is recomputed, and a new list allocated, on each access. It is read once per render in
     /// RenderGamesColumn.
     /// </summary>
-    private List<GameTitle> _otherGames => _games.Skip(1).ToList();
+    private List<GameTitle> OtherGames => _games.Skip(1).ToList();
 
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
@@ -100,7 +100,7 @@ public class LauncherHome : ComponentBase, IDisposable
         builder.AddAttribute(21, "class", "col-lg-8");
 
         // Featured game hero section
-        var featured = _featuredGame;
+        var featured = FeaturedGame;
         if (featured != null)
         {
             builder.OpenElement(22, "div");
@@ -190,7 +190,7 @@ public class LauncherHome : ComponentBase, IDisposable
         builder.AddMarkupContent(55, "<h5 class=\"section-title mb-3\">Your Games</h5>");
         builder.OpenElement(56, "div");
         builder.AddAttribute(57, "class", "row g-3");
-        foreach (var game in _otherGames)
+        foreach (var game in OtherGames)
         {
             RenderGameCard(builder, game);
         }
