@@ -47,8 +47,7 @@ public partial class LauncherLibrary : ComponentBase
             // games.
             foreach (var install in _installs)
             {
-                var p = await PatchService.CheckForUpdateAsync(install.GameId);
-                _updateStatuses[install.GameId] = p;
+                _updateStatuses[install.GameId] = await PatchService.CheckForUpdateAsync(install.GameId);
             }
         }
         catch { _games = []; }
@@ -70,7 +69,7 @@ public partial class LauncherLibrary : ComponentBase
     /// check.
     /// </summary>
     private PatchProgress? GetUpdateInfo(string gameId) =>
-        _updateStatuses.TryGetValue(gameId, out var p) ? p : null;
+        _updateStatuses.TryGetValue(gameId, out var progress) ? progress : null;
 
     private static string GetPlatformIcon(Shared.Enums.GamePlatform platform) => platform switch
     {
