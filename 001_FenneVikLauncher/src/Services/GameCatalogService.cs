@@ -101,18 +101,18 @@ public class GameCatalogService : IGameCatalogService
                 var buildResponse = await response.Content.ReadFromJsonAsync<ApiResponse<GameBuildDto>>();
                 if (buildResponse?.Data is not null)
                 {
-                    var b = buildResponse.Data;
+                    var build = buildResponse.Data;
                     // The download URL is built here from the id and version, not read from the
                     // build DTO. A missing checksum becomes an empty string and missing notes
                     // become an empty list.
                     return new PatchManifest(
                         GameId: gameId,
-                        LatestVersion: b.LatestVersion,
-                        PatchSizeBytes: b.BuildSizeBytes,
-                        PatchUrl: $"https://patches.studio-games.example/{gameId}/{b.LatestVersion}.patch",
-                        Checksum: b.Checksum ?? string.Empty,
-                        PatchNotes: b.PatchNotes ?? [],
-                        ReleasedAt: b.UpdatedAt);
+                        LatestVersion: build.LatestVersion,
+                        PatchSizeBytes: build.BuildSizeBytes,
+                        PatchUrl: $"https://patches.studio-games.example/{gameId}/{build.LatestVersion}.patch",
+                        Checksum: build.Checksum ?? string.Empty,
+                        PatchNotes: build.PatchNotes ?? [],
+                        ReleasedAt: build.UpdatedAt);
                 }
             }
         }
