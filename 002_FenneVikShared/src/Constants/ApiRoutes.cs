@@ -29,13 +29,13 @@ public static class ApiRoutes
         public const string Confirm = "/api/auth/confirm";
         public const string ResendCode = "/api/auth/resend-code";
 
-        // ── Phase 1A: Password & MFA Completions ───────────────────────
+        // ── Password & MFA ─────────────────────────────────────────────
         public const string ForgotPassword = "/api/auth/forgot-password";
         public const string ConfirmForgotPassword = "/api/auth/confirm-forgot-password";
         public const string ChangePassword = "/api/auth/change-password";
         public const string MfaChallenge = "/api/auth/mfa-challenge";
 
-        // ── Phase 1B: Registration & Access Keys ──────────────────────
+        // ── Registration & Access Keys ────────────────────────────────
         public const string RegistrationKeys = "/api/auth/registration-keys";
         /// <summary>
         /// This literal "config" segment sits at the same depth as DeleteKey's {keyId}. The ASP.NET
@@ -95,7 +95,7 @@ public static class ApiRoutes
         public const string Profile = "/api/accounts/profile";
         public const string Preferences = "/api/accounts/preferences";
 
-        // ── Phase 2B: Admin User Management ────────────────────────────
+        // ── Admin User Management ──────────────────────────────────────
         public const string UserPreferences = "/api/accounts/user-preferences";
         /// <summary>
         /// These notify routes live under /api/accounts/admin. They are absolute paths, unlike the
@@ -331,18 +331,18 @@ public static class ApiRoutes
         public const string ModelUpload = "/api/inventory/models/{modelId}/upload";
         public const string ModelThumbnail = "/api/inventory/models/{modelId}/thumbnail";
 
-        // ── Phase 2D: Item Definitions ─────────────────────────────────
+        // ── Item Definitions ───────────────────────────────────────────
         public const string Definitions = "/api/inventory/definitions";
         public const string DefinitionById = "/api/inventory/definitions/{id}";
 
-        // ── Phase 3A: Crafting & Harvest Nodes ─────────────────────────
+        // ── Crafting & Harvest Nodes ───────────────────────────────────
         public const string Recipes = "/api/inventory/recipes";
         public const string RecipeById = "/api/inventory/recipes/{id}";
         public const string Craft = "/api/inventory/craft";
         public const string HarvestNodes = "/api/inventory/harvestnodes";
         public const string HarvestNodeById = "/api/inventory/harvestnodes/{id}";
 
-        // ── Inventory Page Improvements: Bulk Operations ───────────────
+        // ── Bulk Operations ────────────────────────────────────────────
         public const string BulkDeleteDefinitions = "/api/inventory/definitions/bulk";
         public const string BulkUpdateDefinitionsRarity = "/api/inventory/definitions/bulk/rarity";
         /// <summary>
@@ -415,7 +415,7 @@ public static class ApiRoutes
         public const string MemberById = "/api/chat/channels/{channelId}/members/{userId}";
         public const string MarkRead = "/api/chat/channels/{channelId}/read";
 
-        // ── Phase 4A: Moderation ─────────────────────────────────────
+        // ── Moderation ───────────────────────────────────────────────
         public const string ChannelModeration       = "/api/chat/channels/{channelId}/moderation";
         public const string ChannelModerateUser     = "/api/chat/channels/{channelId}/moderation/action";
         public const string ChannelModerationHistory = "/api/chat/channels/{channelId}/moderation/history";
@@ -513,8 +513,6 @@ public static class ApiRoutes
         public const string DonationConfirm = "/api/payment/donation/confirm";
         public const string DonationMy = "/api/payment/donation/my";
     }
-
-    // ── Phase 10: Economy ────────────────────────────────────────────
 
     public static class Economy
     {

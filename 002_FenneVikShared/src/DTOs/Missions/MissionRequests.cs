@@ -3,7 +3,7 @@ using FenneVik.Shared.Enums;
 namespace FenneVik.Shared.DTOs.Missions;
 
 // ============================================================
-// FH-033-B: Mission Request DTOs for CRUD + DAG Graph
+// Mission Request DTOs for CRUD + DAG Graph
 // ============================================================
 
 /// <summary>
@@ -25,7 +25,7 @@ public record UpdateMissionRequest(
     List<MissionRewardDto>? Rewards);
 
 // ============================================================
-// FH-033-B: Mission List Response
+// Mission List Response
 // ============================================================
 
 /// <summary>
@@ -36,7 +36,7 @@ public record MissionDefinitionListResponse(
     int TotalCount);
 
 // ============================================================
-// FH-033-B: Mission Graph (DAG) DTOs for Visual Editor
+// Mission Graph (DAG) DTOs for Visual Editor
 // ============================================================
 
 /// <summary>
