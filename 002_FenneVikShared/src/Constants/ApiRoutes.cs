@@ -79,7 +79,7 @@ public static class ApiRoutes
         public const string Sessions = "/api/auth/security/sessions";
         public const string SessionById = "/api/auth/security/sessions/{sessionId}";
 
-        // GDPR / External Data (RFC-030 FR 7.1, FR 7.2)
+        // GDPR / External Data
         public const string GdprExport = "/api/auth/security/gdpr/export";
         /// <summary>
         /// This service's deletion route ends in "delete-account". The Ecommerce and Payment
@@ -191,7 +191,7 @@ public static class ApiRoutes
         public const string SavedAddresses = "/api/ecommerce/shipping/addresses";
         public const string SavedAddressById = "/api/ecommerce/shipping/addresses/{addressId}";
 
-        // ── GDPR (RFC-030 FR 8.3) ─────────────────────────────────
+        // ── GDPR ──────────────────────────────────────────────────
         public const string GdprExport = "/api/ecommerce/gdpr/export";
         /// <summary>
         /// As with Auth and Payment, deletion here is one of several per-service calls. Its suffix
@@ -478,7 +478,7 @@ public static class ApiRoutes
         public const string Refund = "/api/payment/{id}/refund";
         public const string MyPayments = "/api/payment/my";
 
-        // ── Subscriptions (RFC-018) ───────────────────────────────────
+        // ── Subscriptions ─────────────────────────────────────────────
         public const string SubscriptionStatus = "/api/payment/subscription";
         /// <summary>
         /// This is the same string as SubscriptionStatus. Reading and creating a subscription
@@ -487,14 +487,14 @@ public static class ApiRoutes
         public const string CreateSubscription = "/api/payment/subscription";
         public const string CancelSubscription = "/api/payment/subscription/cancel";
 
-        // ── GDPR (RFC-030 FR 8.1) ─────────────────────────────────
+        // ── GDPR ──────────────────────────────────────────────────
         public const string GdprExport = "/api/payment/gdpr/export";
         public const string GdprDeleteAccount = "/api/payment/gdpr/account";
 
-        // ── Subscription Admin Analytics (RFC-064) ─────────────────────────
+        // ── Subscription Admin Analytics ───────────────────────────────────
         public const string AdminSubscriptionStats = "/api/payment/subscription/admin/stats";
 
-        // ── Currency / Economy (RFC-065) ──────────────────────────────
+        // ── Currency / Economy ────────────────────────────────────────
         public const string Wallet = "/api/payment/currency/wallet";
         public const string CurrencyTransactions = "/api/payment/currency/transactions";
         public const string CoinPacks = "/api/payment/currency/packs";
@@ -507,7 +507,7 @@ public static class ApiRoutes
         public const string StripeSettings = "/api/payment/admin/settings/stripe";
         public const string UpdateStripeMode = "/api/payment/admin/settings/stripe/mode";
 
-        // ── Donation (RFC-067) ────────────────────────────────────
+        // ── Donation ──────────────────────────────────────────────
         public const string DonationStats = "/api/payment/donation/stats";
         public const string DonationSession = "/api/payment/donation/session";
         public const string DonationConfirm = "/api/payment/donation/confirm";
@@ -711,7 +711,7 @@ public static class ApiRoutes
         public const string HousingVote = "/api/social/housing/{userId}/vote";
         public const string HousingLeaderboard = "/api/social/housing/leaderboard";
 
-        // ── Minimap Intelligence Service (RFC-033) ────────────────
+        // ── Minimap Intelligence Service ──────────────────────────
         public const string MiniMap = "/api/social/housing/minimap";
 
         // ── Newsletter & Email Marketing ──────────────────────────

@@ -2,6 +2,6 @@ using System.Text.Json.Serialization;
 
 namespace FenneVik.Shared.Enums;
 
-/// <summary>Alert severity levels (RFC-038: AlertSystemService).</summary>
+/// <summary>Alert severity levels.</summary>
 [JsonConverter(typeof(JsonStringEnumConverter))]
 public enum AlertSeverity { Info, Warning, Critical }

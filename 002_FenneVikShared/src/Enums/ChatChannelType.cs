@@ -2,7 +2,7 @@ using System.Text.Json.Serialization;
 
 namespace FenneVik.Shared.Enums;
 
-/// <summary>Channel types matching RFC-047 §9.3.</summary>
+/// <summary>Channel types.</summary>
 [JsonConverter(typeof(JsonStringEnumConverter))]
 public enum ChatChannelType
 {
