@@ -306,11 +306,11 @@ public class Landing : ComponentBase, IAsyncDisposable
     /// <summary>
     /// The URL goes into the style text as given, wrapped in single quotes.
     /// </summary>
-    private static string GetBackgroundStyle(FenneVik.Shared.DTOs.Cms.CmsPageSectionDto seg)
+    private static string GetBackgroundStyle(FenneVik.Shared.DTOs.Cms.CmsPageSectionDto section)
     {
-        if (!string.IsNullOrEmpty(seg.BackgroundImageUrl))
+        if (!string.IsNullOrEmpty(section.BackgroundImageUrl))
         {
-            return $"background-image: url('{seg.BackgroundImageUrl}'); background-size: cover; background-position: center;";
+            return $"background-image: url('{section.BackgroundImageUrl}'); background-size: cover; background-position: center;";
         }
         return "";
     }
