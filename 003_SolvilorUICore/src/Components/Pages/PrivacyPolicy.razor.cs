@@ -22,7 +22,7 @@ public class PrivacyPolicy : ComponentBase
     /// not be computed or reused in a loop. Renumbering or reordering changes which frames are
     /// treated as the same.
     /// </summary>
-    protected override void BuildRenderTree(Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder)
+    protected override void BuildRenderTree(Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder builder)
     {
         // The title fragment builds its own frame list. Its sequence 2 is scoped to that fragment
         // and does not clash with the outer numbering.
@@ -33,44 +33,44 @@ public class PrivacyPolicy : ComponentBase
 
         // PageTitle only changes the document title when a HeadOutlet is rendered somewhere in the
         // app.
-        __builder.OpenComponent<PageTitle>(0);
+        builder.OpenComponent<PageTitle>(0);
         // The attribute name must match the PageTitle parameter exactly. An unknown name makes
         // rendering throw instead of being ignored.
-        __builder.AddAttribute(1, "ChildContent", titleContent);
-        __builder.CloseComponent();
+        builder.AddAttribute(1, "ChildContent", titleContent);
+        builder.CloseComponent();
         // This whitespace keeps the line breaks between elements. It adds no visible layout.
-        __builder.AddMarkupContent(3, "\r\n\r\n");
+        builder.AddMarkupContent(3, "\r\n\r\n");
 
-        __builder.OpenElement(4, "div");
-        __builder.AddAttribute(5, "class", "container py-5");
-        __builder.OpenElement(6, "div");
-        __builder.AddAttribute(7, "class", "row justify-content-center");
-        __builder.OpenElement(8, "div");
-        __builder.AddAttribute(9, "class", "col-lg-8");
+        builder.OpenElement(4, "div");
+        builder.AddAttribute(5, "class", "container py-5");
+        builder.OpenElement(6, "div");
+        builder.AddAttribute(7, "class", "row justify-content-center");
+        builder.OpenElement(8, "div");
+        builder.AddAttribute(9, "class", "col-lg-8");
         // AddMarkupContent inserts its text as raw HTML without encoding, so the heading tags here
         // are emitted as elements.
-        __builder.AddMarkupContent(10, "<h1 class=\"mb-2\">Privacy Policy</h1>\r\n            ");
+        builder.AddMarkupContent(10, "<h1 class=\"mb-2\">Privacy Policy</h1>\r\n            ");
 
-        __builder.OpenElement(11, "p");
-        __builder.AddAttribute(12, "class", "text-muted mb-4");
+        builder.OpenElement(11, "p");
+        builder.AddAttribute(12, "class", "text-muted mb-4");
         // AddContent HTML-encodes its string, so this text shows literally even if it contains
         // markup characters.
-        __builder.AddContent(13, "Last updated: ");
-        __builder.AddContent(14, LastUpdated.ToString("MMMM d, yyyy"));
-        __builder.CloseElement();
+        builder.AddContent(13, "Last updated: ");
+        builder.AddContent(14, LastUpdated.ToString("MMMM d, yyyy"));
+        builder.CloseElement();
 
-        __builder.AddMarkupContent(15, "\r\n\r\n            ");
+        builder.AddMarkupContent(15, "\r\n\r\n            ");
         // The whole policy goes in as one raw markup frame inside the column div. The string must
         // stay well-formed, with every tag it opens also closed inside it, or following content
         // can end up nested wrongly. Editing the text changes only this one frame, and the diff
         // replaces it whole.
-        __builder.AddMarkupContent(16, PolicyMarkup);
+        builder.AddMarkupContent(16, PolicyMarkup);
 
         // These three closes end the column, row and container divs in reverse order of opening.
         // Adding or removing an OpenElement above needs a matching change here.
-        __builder.CloseElement();
-        __builder.CloseElement();
-        __builder.CloseElement();
+        builder.CloseElement();
+        builder.CloseElement();
+        builder.CloseElement();
     }
 
     /// <summary>
